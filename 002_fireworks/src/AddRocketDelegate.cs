@@ -1,0 +1,4 @@
+namespace fireworks
+{
+    public delegate void AddRocketDelegate(LaunchParameters launchParameters);
+}
