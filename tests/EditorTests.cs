@@ -1,6 +1,8 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Editor;
 using Xunit;
@@ -26,6 +28,19 @@ namespace Tests
             Assert.Equal("-0.9", LabelText(control, "labelVY"));
             Assert.Equal("0.02", LabelText(control, "labelRingThickness"));
             Assert.Equal("1500", LabelText(control, "labelExpGlowTime"));
+
+            // the same line comes back on a machine whose culture writes decimal commas, -0.59 too
+            string other = Line.Replace("\t-0.9\t", "\t-0.59\t");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(other, LauncherParametersControl.FromString(other).ToString());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -28,7 +29,7 @@ namespace Editor
 
             this.Dock = DockStyle.Top;
 
-            // 350	#FF105050	168	348	0,25	-1	944	13	0,51	0	#FF105050	280		
+            // 350	#FF105050	168	348	0.25	-1	944	13	0.51	0	#FF105050	280		
             string[] ary = data.Split('\t');
 
             if (ary.Length == 12)
@@ -46,10 +47,10 @@ namespace Editor
                 int y = int.Parse(ary[3]);
 
                 // vx  - trackBarVX
-                float vx = float.Parse(ary[4]);
+                float vx = float.Parse(ary[4], CultureInfo.InvariantCulture);
 
                 // vy  - trackBarVY
-                float vy = float.Parse(ary[5]);
+                float vy = float.Parse(ary[5], CultureInfo.InvariantCulture);
 
                 // glowTime1 - trackBarTimeRocketGlow
                 int glowTime1 = int.Parse(ary[6]);
@@ -61,10 +62,10 @@ namespace Editor
 
                 float ringThickness;
 
-                ringThickness = float.Parse(ary[8]);
+                ringThickness = float.Parse(ary[8], CultureInfo.InvariantCulture);
                 
                 // particleSpreadWidth - trackBarParticleSpreadWidth
-                float particleSpreadWidth = float.Parse(ary[9]);
+                float particleSpreadWidth = float.Parse(ary[9], CultureInfo.InvariantCulture);
 
                 // color - colorDialogExplosion
                 var colorExp = ColorHelper.ToColor(ary[10]);
@@ -82,16 +83,16 @@ namespace Editor
                 trackBarX.Value = x;
                 trackBarY.Value = y;
 
-                trackBarVX.Value = (int) (vx * 100);
-                trackBarVY.Value = (int) (vy * 100);
+                trackBarVX.Value = (int) Math.Round(vx * 100);
+                trackBarVY.Value = (int) Math.Round(vy * 100);
 
                 trackBarRocketGlowTime.Value = glowTime1;
 
                 trackBarNumParticles.Value = numParticles;
 
-                trackBarRingThickness.Value = (int) (ringThickness * 10000);
+                trackBarRingThickness.Value = (int) Math.Round(ringThickness * 10000);
 
-                trackBarSpread.Value = (int) (particleSpreadWidth * 100);
+                trackBarSpread.Value = (int) Math.Round(particleSpreadWidth * 100);
 
                 panelExpColor.BackColor = colorExp;
 
@@ -259,7 +260,7 @@ namespace Editor
         /// </summary>
         public override string ToString()
         {
-            return string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}\t{9}\t{10}\t{11}",
+            return string.Format(CultureInfo.InvariantCulture, "{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}\t{9}\t{10}\t{11}",
                 trackBarTime.Value,
                 panelRocketColor.BackColor.ToHexA(),
                 trackBarX.Value,
