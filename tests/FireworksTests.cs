@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using fireworks;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
@@ -72,14 +74,31 @@ namespace Tests
         }
 
         [Fact]
-        public void LaunchersSkipShortLinesAndAMissingFileGivesNone()
+        public void LaunchersReadFullLinesInAnyCultureSkipShortOnesAndAMissingFileGivesNone()
         {
             string file = WriteLaunchFile(
                 "100\t#ffffd040\t200\t530\t0.1\t-0.9\t500\t10\t0\t0.25\t#ffff4020\t300",
                 "",
                 "100\t#ffffd040\t200\t530\t0.1\t-0.9\t500\t10\t0\t0.25\t#ffff4020");
 
-            Assert.Equal(1, new Launchers(lp => { }, file).Count);
+            var fired = new List<LaunchParameters>();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var launchers = new Launchers(fired.Add, file);
+                Assert.Equal(1, launchers.Count);
+                launchers.Start();
+                launchers.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(500)));
+                launchers.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(500)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(new Vector2(200, 530), fired.Single().RocketLocation);
+            Assert.Equal(new Vector2(0.1f, -0.9f), fired.Single().RocketVelocity);
+            Assert.Equal(0.25f, fired.Single().ExplosionSpread);
             File.Delete(file);
             Assert.Equal(0, new Launchers(lp => { }, file).Count);
         }

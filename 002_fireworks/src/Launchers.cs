@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
+using System.Globalization;
 using System.IO;
 using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework;
@@ -59,12 +60,12 @@ namespace fireworks
                             Color rumpColor = parms[1].ToXNAColor();
                             int velx = int.Parse(parms[2]);
                             int vely = int.Parse(parms[3]);
-                            float glow = float.Parse(parms[4]);
-                            float scale = float.Parse(parms[5]);
+                            float glow = float.Parse(parms[4], CultureInfo.InvariantCulture);
+                            float scale = float.Parse(parms[5], CultureInfo.InvariantCulture);
                             int fireWorkCount =  int.Parse(parms[6])+ MyMath.Random.Next(0,50);
                             int thickness = int.Parse(parms[7]);
-                            float spread = float.Parse(parms[8]);
-                            float fireWorkGlow = float.Parse(parms[9]);
+                            float spread = float.Parse(parms[8], CultureInfo.InvariantCulture);
+                            float fireWorkGlow = float.Parse(parms[9], CultureInfo.InvariantCulture);
                             Color fireWorkColor = parms[10].ToXNAColor();
                             int x = int.Parse(parms[11])+MyMath.Random.Next(0,20);
 
