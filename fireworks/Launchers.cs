@@ -57,21 +57,21 @@ namespace fireworks
                         if (parms.Length >= 12)
                         {
                             int time = int.Parse(parms[0])+MyMath.Random.Next(0,100);
-                            Color rumpColor = parms[1].ToXNAColor();
-                            int velx = int.Parse(parms[2]);
-                            int vely = int.Parse(parms[3]);
-                            float glow = float.Parse(parms[4], CultureInfo.InvariantCulture);
-                            float scale = float.Parse(parms[5], CultureInfo.InvariantCulture);
-                            int fireWorkCount =  int.Parse(parms[6])+ MyMath.Random.Next(0,50);
-                            int thickness = int.Parse(parms[7]);
-                            float spread = float.Parse(parms[8], CultureInfo.InvariantCulture);
-                            float fireWorkGlow = float.Parse(parms[9], CultureInfo.InvariantCulture);
-                            Color fireWorkColor = parms[10].ToXNAColor();
-                            int x = int.Parse(parms[11])+MyMath.Random.Next(0,20);
+                            Color rocketColor = parms[1].ToXNAColor();
+                            int x = int.Parse(parms[2]);
+                            int y = int.Parse(parms[3]);
+                            float vx = float.Parse(parms[4], CultureInfo.InvariantCulture);
+                            float vy = float.Parse(parms[5], CultureInfo.InvariantCulture);
+                            int rocketGlowTime =  int.Parse(parms[6])+ MyMath.Random.Next(0,50);
+                            int particleCount = int.Parse(parms[7]);
+                            float ringThickness = float.Parse(parms[8], CultureInfo.InvariantCulture);
+                            float spread = float.Parse(parms[9], CultureInfo.InvariantCulture);
+                            Color explosionColor = parms[10].ToXNAColor();
+                            int explosionGlowTime = int.Parse(parms[11])+MyMath.Random.Next(0,20);
 
 
                             //add it!
-                            CreateLauncher(time, new LaunchParameters(rumpColor, new Vector2(velx, vely), new Vector2(glow, scale), fireWorkCount, thickness, spread, fireWorkGlow, fireWorkColor, x));
+                            CreateLauncher(time, new LaunchParameters(rocketColor, new Vector2(x, y), new Vector2(vx, vy), rocketGlowTime, particleCount, ringThickness, spread, explosionColor, explosionGlowTime));
 
                         }
 
