@@ -18,12 +18,12 @@ namespace fireworks
             if (m_leaveTrail)
             {
                 GameFireworks.Instance.AddFlare(Location, Vector2.Zero, Color, 400, false);
-                float var = 0.1f;
+                float extraScale = 0.1f;
                 if (GlowTime > 0)
                 {
-                    var = (1 - (GlowTime / m_glowTimeStart)) * 2.5f;
+                    extraScale = (1 - (GlowTime / m_glowTimeStart)) * 2.5f;
                 }
-                Scale = MyMath.GetRandomFloat(0.1f, 1.9f) + var;
+                Scale = MyMath.GetRandomFloat(0.1f, 1.9f) + extraScale;
             }
             else
             {

@@ -12,12 +12,12 @@ namespace fireworks
         private Color m_color;
         private float m_angle;
         public bool Dead;
-        float m_Intensity;
+        float m_intensity;
         public Flash(){}
 
         public Flash(float intensity)
         {
-            m_Intensity = intensity;
+            m_intensity = intensity;
         }
 
         public void Update(GameTime gameTime)
@@ -25,15 +25,15 @@ namespace fireworks
             m_scale -= ((float)gameTime.ElapsedGameTime.Milliseconds) / 200f;
             m_angle -= ((float)gameTime.ElapsedGameTime.Milliseconds) / 400f;
 
-            if (m_Intensity > 0 &&!Dead)
-                m_Intensity -= gameTime.ElapsedGameTime.Milliseconds / 2;
+            if (m_intensity > 0 &&!Dead)
+                m_intensity -= gameTime.ElapsedGameTime.Milliseconds / 2;
             else
                 Dead = true;
         }
 
         public void Draw(SpriteBatch spriteBatch)
         {
-            Color c = new Color(m_color, m_Intensity / 150f);
+            Color c = new Color(m_color, m_intensity / 150f);
             spriteBatch.Draw(m_texture, m_location, null, c, m_angle, m_origin, m_scale, SpriteEffects.None, 0);
         }
 
@@ -44,13 +44,13 @@ namespace fireworks
             Dead = false;
         }
 
-        internal void Initialize(float intencity,Vector2 location, Color color)
+        internal void Initialize(float intensity,Vector2 location, Color color)
         {
             m_angle = MyMath.GetRandomFloat(0, 360);
             m_color = color;
             m_scale = 0.6f;
             m_location = location;
-            m_Intensity = intencity;
+            m_intensity = intensity;
             Dead = false;
         }
     }

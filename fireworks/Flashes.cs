@@ -39,11 +39,11 @@ namespace fireworks
             }
         }
 
-        public void Add(float intencity,Vector2 location, Color color)
+        public void Add(float intensity,Vector2 location, Color color)
         {
             if (m_pool.AvailableCount < 1)
                 return;
-            m_pool.Get().Item.Initialize(intencity,location, color);
+            m_pool.Get().Item.Initialize(intensity,location, color);
         }
 
     }

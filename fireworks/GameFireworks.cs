@@ -59,9 +59,9 @@ namespace fireworks
             m_flares.Add(location, velocity, color, glowTime, leaveTrail);
         }
 
-        public void AddFlash(float intencity,Vector2 location, Color color)
+        public void AddFlash(float intensity,Vector2 location, Color color)
         {
-            m_flashes.Add(intencity,location, color);
+            m_flashes.Add(intensity,location, color);
         }
 
         public void AddExplosion(LaunchParameters lp, Vector2 location)

@@ -9,9 +9,9 @@ namespace fireworks
 
         public static Vector2 GetRingExplosionVector(float spread,float thickness)
         {
-            float angel = MathHelper.ToRadians(Random.Next(0, 360));
-            float sina = (float)Math.Sin(angel);
-            float cosa = (float)Math.Cos(angel);
+            float angle = MathHelper.ToRadians(Random.Next(0, 360));
+            float sina = (float)Math.Sin(angle);
+            float cosa = (float)Math.Cos(angle);
             return new Vector2((spread - GetRandomFloat(0, thickness)) * sina, (spread - GetRandomFloat(0, thickness)) * cosa);
         }
 
