@@ -22,8 +22,8 @@ namespace fireworks
 
         public void Update(GameTime gameTime)
         {
-            m_scale -= ((float)gameTime.ElapsedGameTime.Milliseconds) / 200f;
-            m_angle -= ((float)gameTime.ElapsedGameTime.Milliseconds) / 400f;
+            m_scale -= gameTime.ElapsedGameTime.Milliseconds / 200f;
+            m_angle -= gameTime.ElapsedGameTime.Milliseconds / 400f;
 
             if (m_intensity > 0 &&!Dead)
                 m_intensity -= gameTime.ElapsedGameTime.Milliseconds / 2;

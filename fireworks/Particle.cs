@@ -75,9 +75,9 @@ namespace fireworks
         public virtual void Update(GameTime gameTime)
         {
             if (!m_ignoreGravity)
-                m_velocity -= Environment.Gravity * (float)gameTime.ElapsedGameTime.Milliseconds;
-            m_location += Environment.Wind * (float)gameTime.ElapsedGameTime.Milliseconds;
-            m_location += m_velocity * (float)gameTime.ElapsedGameTime.Milliseconds;
+                m_velocity -= Environment.Gravity * gameTime.ElapsedGameTime.Milliseconds;
+            m_location += Environment.Wind * gameTime.ElapsedGameTime.Milliseconds;
+            m_location += m_velocity * gameTime.ElapsedGameTime.Milliseconds;
             m_colorWithAlpha = m_color;
             if (m_glowTime > 0)
             {

@@ -34,12 +34,12 @@ namespace fireworks
 
         public void Update(GameTime gameTime)
         {
-            m_x -= ((float)gameTime.ElapsedGameTime.Milliseconds) / 8f;
+            m_x -= gameTime.ElapsedGameTime.Milliseconds / 8f;
             if (m_x < -m_totalWidth)
                 m_x = STARTX;
 
 
-            m_theta += ((float)gameTime.ElapsedGameTime.Milliseconds) / 200f;
+            m_theta += gameTime.ElapsedGameTime.Milliseconds / 200f;
 
             float t = m_theta;
             for (int i = 0; i < m_yoffsets.Length; i++)
