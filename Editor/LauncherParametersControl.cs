@@ -37,7 +37,7 @@ namespace Editor
                 // time - trackBarTime
                 int time = int.Parse(ary[0]);
 
-                // color - colorDialogRocket
+                // color - panelRocketColor
                 var colorRocket = ColorHelper.ToColor(ary[1]);
 
                 // x   - trackBarX
@@ -52,26 +52,22 @@ namespace Editor
                 // vy  - trackBarVY
                 float vy = float.Parse(ary[5], CultureInfo.InvariantCulture);
 
-                // glowTime1 - trackBarTimeRocketGlow
-                int glowTime1 = int.Parse(ary[6]);
+                // rocketGlowTime - trackBarRocketGlowTime
+                int rocketGlowTime = int.Parse(ary[6]);
 
-                // numParticles - trackBarNumSubParticles
-                int numParticles; 
+                // numParticles - trackBarNumParticles
+                int numParticles = int.Parse(ary[7]);
+
+                float ringThickness = float.Parse(ary[8], CultureInfo.InvariantCulture);
                 
-                numParticles = int.Parse(ary[7]);
-
-                float ringThickness;
-
-                ringThickness = float.Parse(ary[8], CultureInfo.InvariantCulture);
-                
-                // particleSpreadWidth - trackBarParticleSpreadWidth
+                // particleSpreadWidth - trackBarSpread
                 float particleSpreadWidth = float.Parse(ary[9], CultureInfo.InvariantCulture);
 
-                // color - colorDialogExplosion
+                // color - panelExpColor
                 var colorExp = ColorHelper.ToColor(ary[10]);
 
-                // glowTime2 - trackBarTimeExpGlow
-                int glowTime2 = int.Parse(ary[11]);
+                // expGlowTime - trackBarExpGlowTime
+                int expGlowTime = int.Parse(ary[11]);
 
 
                 // Now set controls accordingly
@@ -86,7 +82,7 @@ namespace Editor
                 trackBarVX.Value = (int) Math.Round(vx * 100);
                 trackBarVY.Value = (int) Math.Round(vy * 100);
 
-                trackBarRocketGlowTime.Value = glowTime1;
+                trackBarRocketGlowTime.Value = rocketGlowTime;
 
                 trackBarNumParticles.Value = numParticles;
 
@@ -96,7 +92,7 @@ namespace Editor
 
                 panelExpColor.BackColor = colorExp;
 
-                trackBarExpGlowTime.Value = glowTime2;
+                trackBarExpGlowTime.Value = expGlowTime;
 
                 // Now fire the events
                 trackBarTime_ValueChanged(null, null);
